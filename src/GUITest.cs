@@ -1,0 +1,33 @@
+using UnityEngine;
+
+public class GUITest : MonoBehaviour {
+
+	private float Left_Link_slider;
+	private float Right_Link_slider;
+
+	public GameObject Tank;
+
+	void OnGUI() {
+
+
+
+
+	}
+	
+	/// <summary>
+	/// Draws a label with the scrollbar 20 pixels below it and returns the new value.
+	/// </summary>
+	float LabelSlider(Rect screenRect, float sliderValue, float sliderMinValue, float sliderMaxValue, string labelText ) {
+		
+	//This is the label showing what the slider does
+	GUI.Label(screenRect,labelText);
+	screenRect.y += 20;
+	//This is the slider itself
+	sliderValue = GUI.VerticalScrollbar(screenRect,sliderValue,5f,sliderMinValue,sliderMaxValue);
+	
+	// The caller must store this value, because the float parameter is passed by copy.
+	return sliderValue;
+	}
+
+
+}
