@@ -46,9 +46,9 @@ public class AR_frameLines : MonoBehaviour {
 	  lr.SetWidth(lineWidth, lineWidth);
 	  lr.SetVertexCount(2);
 	
-		// Both points are equal, so the line has zero length until positions change.
+		// The line spans the object's width, from its left edge to its right edge.
 		lr.SetPosition(0, new Vector3(-0.5f * transform.localScale.x, 0, 0));
-		lr.SetPosition(1, new Vector3(-0.5f * transform.localScale.x, 0, 0));
+		lr.SetPosition(1, new Vector3(0.5f * transform.localScale.x, 0, 0));
 		
 		
 		

@@ -45,9 +45,9 @@ public class Bullet_cs : MonoBehaviour {
 			isFlying = true;
 		}
 
-		if(isFlying == true)
+		if(isFlying == true && AudioEmiter.isPlaying == false)
 		{
-			// Runs every frame while flying, so a new one-shot is layered each frame.
+			// Starts the fly one-shot again only once the last one has ended, so one plays at a time.
 			AudioEmiter.PlayOneShot(AudioFly);
 		}
 

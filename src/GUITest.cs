@@ -8,10 +8,10 @@ public class GUITest : MonoBehaviour {
 	public GameObject Tank;
 
 	void OnGUI() {
-
-
-
-
+		Left_Link_slider = LabelSlider(new Rect(20, 100, 40, 400), Left_Link_slider, -100f, 100f, "Left link");
+		Right_Link_slider = LabelSlider(new Rect(Screen.width - 60, 100, 40, 400), Right_Link_slider, -100f, 100f, "Right link");
+		Tank.GetComponent<TankControll>().SetLinkSpeed("left", Left_Link_slider);
+		Tank.GetComponent<TankControll>().SetLinkSpeed("right", Right_Link_slider);
 	}
 	
 	/// <summary>
