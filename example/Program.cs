@@ -56,7 +56,7 @@ Exit();
 void ShowPanel(string aim) {
 	string open = string.Join(", ", Enumerable.Range(0, 25).Where(i => DeviceHelpScene.markers[i].renderer.enabled));
 	Console.WriteLine("aim at {0}: title \"{1}\", picture {2}, open marker {3}", aim,
-		Player.drawn[0].Replace("\n", " / "), Player.drawn.Count > 2 ? Player.drawn[2] : "none", open);
+		Player.drawn[0].Replace("\n", " / "), Player.drawn.Count > 2 ? Player.drawn[2] : "none", open == "" ? "none" : open);
 }
 
 void Move(Vector3 place) {
@@ -70,6 +70,6 @@ void Exit() {
 	LookAtScene.TouchExit();
 	LookTargetPosition target = LookAtScene.target;
 	Console.WriteLine("EXIT: skirt_bottom shown {0}, skirt_top shown {1}, sh_plane texture {2}, torso texture {3}, quit {4}",
-		target.skirt_bottom.active, target.skirt_top.active, target.sh_plane.renderer.material.mainTexture?.name,
-		target.torso.renderer.materials[1].mainTexture?.name, Player.quit);
+		target.skirt_bottom.active, target.skirt_top.active, target.sh_plane.renderer.material.mainTexture?.name ?? "none",
+		target.torso.renderer.materials[1].mainTexture?.name ?? "none", Player.quit);
 }

@@ -22,7 +22,7 @@ public class DeviceHelpTests {
 		Assert.Equal("textureEth", Player.drawn[2]);
 		DeviceHelpScene.Aim(4);
 		Player.Play(0.25f);
-		Assert.Equal(new[] { "Przełącznik Zasilania" }, Player.drawn.GetRange(0, 1));
+		Assert.Equal("Przełącznik Zasilania", Player.drawn[0]);
 		Assert.Equal(2, Player.drawn.Count);
 	}
 
