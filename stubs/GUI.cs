@@ -13,14 +13,18 @@ namespace UnityEngine {
 
 		public static bool Button(Rect position, string text) {
 			Player.drawn.Add(text);
-			return Player.touch.HasValue && position.Contains(Player.touch.Value);
+			return Touched(position);
 		}
 
 		/// <summary>Gives the value at the touch's height between the top and bottom values.</summary>
 		public static float VerticalScrollbar(Rect position, float value, float size, float topValue, float bottomValue) {
-			if (!Player.touch.HasValue || !position.Contains(Player.touch.Value))
+			if (!Touched(position))
 				return value;
 			return topValue + (Player.touch.Value.y - position.y) / position.height * (bottomValue - topValue);
+		}
+
+		static bool Touched(Rect position) {
+			return Player.touch.HasValue && position.Contains(Player.touch.Value);
 		}
 	}
 
