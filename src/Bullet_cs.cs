@@ -55,6 +55,9 @@ public class Bullet_cs : MonoBehaviour {
 
 	void OnCollisionEnter(Collision collision) {
 
+		// Only the first hit explodes; later contacts change nothing.
+		if(isCollided == true) return;
+
 		// Set first so Update cannot restart the fly sound after the hit.
 		isCollided = true;
 		

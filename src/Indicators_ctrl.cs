@@ -18,7 +18,8 @@ public class Indicators_ctrl : MonoBehaviour
 		private float lowest_dist;
 		private float dist;
 		private int closest_indic_nb = 0;
-		private int previous_indic_nb = 0;
+		// None before the first Update, so its pick counts as a change and is shown.
+		private int previous_indic_nb = -1;
 		
 		RaycastHit hit;
 		Ray ray;
@@ -80,7 +81,8 @@ public class Indicators_ctrl : MonoBehaviour
 		
 				// Acting only on a change stops the tweens from restarting every frame.
 				if (closest_indic_nb != previous_indic_nb) {
-						AllIndicators [previous_indic_nb].GetComponent<IndicatorScript> ().HideIndicator ();
+						if (previous_indic_nb >= 0)
+								AllIndicators [previous_indic_nb].GetComponent<IndicatorScript> ().HideIndicator ();
 						AllIndicators [closest_indic_nb].GetComponent<IndicatorScript> ().ShowIndicator ();
 						
 						GUI_Debug_script.GUI_index = closest_indic_nb;

@@ -12,9 +12,11 @@ public class DeviceHelpTests {
 	public void PanelShowsTheSelectedEntryWithItsPictureOnlyWhenItHasOne() {
 		DeviceHelpScene.Build();
 		DeviceHelpScene.Aim(0);
-		Player.Play(0.25f);
+		Player.Play(1);
 		Assert.Equal(2, Player.drawn.Count);
 		Assert.StartsWith("Rozszerzona Rzeczywistość", Player.drawn[0]);
+		// Marker 0, picked at the first frame, is shown too.
+		Assert.True(markers[0].renderer.enabled);
 		DeviceHelpScene.Aim(3);
 		Player.Play(0.25f);
 		Assert.Equal("Gniazdo Ethernet", Player.drawn[0]);
