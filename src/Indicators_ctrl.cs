@@ -37,7 +37,7 @@ public class Indicators_ctrl : MonoBehaviour
 		
 		// Use this for initialization
 	void Start() {
-			GUI_Debug_script = GUI_debug_object.GetComponent (typeof(GUI_Debug)) as GUI_Debug;
+			GUI_Debug_script = GUI_debug_object.GetComponent<GUI_Debug> ();
 
 			foreach (GameObject go in AllIndicators) {
 					go.GetComponent<IndicatorScript> ().HideIndicator ();	

@@ -1,6 +1,5 @@
 // Stands in for the engine (UnityEngine): objects, components and the transform hierarchy, only
 // the members that the scripts call.
-using System;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -41,8 +40,6 @@ namespace UnityEngine {
 		public Collider collider { get { return gameObject.collider; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
-		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 	}
 
 	public class Behaviour : Component {
@@ -83,8 +80,7 @@ namespace UnityEngine {
 			return component;
 		}
 
-		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
-		public Component GetComponent(Type type) { return components.Find(type.IsInstanceOfType); }
+		public T GetComponent<T>() where T : Component { return (T)components.Find(c => c is T); }
 
 		public void SendMessage(string methodName, object value = null) {
 			foreach (Component c in components.ToArray())
