@@ -6,8 +6,8 @@ using System.Collections;
 /// </summary>
 public class GUI_Debug : MonoBehaviour {
 	
-	private Rect GUItRect;
-	private Rect GUItRect2;
+	private Rect panelRect;
+	private Rect pictureRect;
 	public GUISkin customSkin;
 	
 	/// <summary>
@@ -42,10 +42,10 @@ public class GUI_Debug : MonoBehaviour {
 	
 	void Awake(){
 		// Left panel is 150 px wide and leaves a 10 px margin at the top and bottom.
-		GUItRect = new Rect(10,10,150,Screen.height-20);
+		panelRect = new Rect(10,10,150,Screen.height-20);
 		// The 128x128 picture box sits 10 px from the bottom-right corner. For example, on a
 		// 1280x720 screen it starts at x 1142, y 582.
-		GUItRect2 = new Rect(Screen.width-128-10,Screen.height-128-10,128,128);
+		pictureRect = new Rect(Screen.width-128-10,Screen.height-128-10,128,128);
 		
 		
 		
@@ -174,7 +174,7 @@ public class GUI_Debug : MonoBehaviour {
 		/// </summary>
 		void OnGUI () {
 		GUI.skin = customSkin;  	
-			GUILayout.BeginArea(GUItRect);
+			GUILayout.BeginArea(panelRect);
 			
 				GUILayout.BeginVertical();
 					// A fixed 60 px height leaves room for two-line titles that contain "\n".
@@ -187,7 +187,7 @@ public class GUI_Debug : MonoBehaviour {
 		
 			// Checking for null first avoids drawing an empty framed box.
 			if(IndicatorsImages[GUI_index] != null){
-				GUILayout.BeginArea(GUItRect2);
+				GUILayout.BeginArea(pictureRect);
 					GUILayout.Box(IndicatorsImages[GUI_index] as Texture, customSkin.GetStyle("box2_mik"));
 				GUILayout.EndArea ();
 			}

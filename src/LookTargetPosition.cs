@@ -45,10 +45,10 @@ public class LookTargetPosition : MonoBehaviour {
 		}
 	} 
 
-	public void SpaceIsCalling(int callerID, bool what)
+	public void SpaceIsCalling(int callerID, bool entered)
 	{
 		// An id outside 0 to 4 throws IndexOutOfRangeException.
-		ARCAMTriggersStatus[callerID] = what; 
+		ARCAMTriggersStatus[callerID] = entered; 
 		CheckTriggers(callerID);
 	}
 

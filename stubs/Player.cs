@@ -96,12 +96,12 @@ namespace UnityEngine {
 			touching = now;
 		}
 
-		static void Touch(Collider a, Collider b, string what) {
+		static void Touch(Collider a, Collider b, string phase) {
 			bool trigger = a.isTrigger || b.isTrigger;
-			if (!trigger && what == "Exit")
+			if (!trigger && phase == "Exit")
 				return;
-			a.gameObject.SendMessage((trigger ? "OnTrigger" : "OnCollision") + what, trigger ? (object)b : new Collision());
-			b.gameObject.SendMessage((trigger ? "OnTrigger" : "OnCollision") + what, trigger ? (object)a : new Collision());
+			a.gameObject.SendMessage((trigger ? "OnTrigger" : "OnCollision") + phase, trigger ? (object)b : new Collision());
+			b.gameObject.SendMessage((trigger ? "OnTrigger" : "OnCollision") + phase, trigger ? (object)a : new Collision());
 		}
 	}
 
