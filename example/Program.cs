@@ -46,7 +46,7 @@ LookAtScene.Build();
 Player.Frame(0.25f);
 Move(LookAtScene.between0and1);
 Move(LookAtScene.outside);
-for (int id = 2; id < 5; id++) {
+for (int id = 2; id < LookAtScene.zonePlaces.Length; id++) {
 	Move(LookAtScene.zonePlaces[id]);
 	Exit();
 	Move(LookAtScene.outside);
@@ -54,7 +54,7 @@ for (int id = 2; id < 5; id++) {
 Exit();
 
 void ShowPanel(string aim) {
-	string open = string.Join(", ", Enumerable.Range(0, 25).Where(i => DeviceHelpScene.markers[i].renderer.enabled));
+	string open = string.Join(", ", Enumerable.Range(0, DeviceHelpScene.markers.Length).Where(i => DeviceHelpScene.markers[i].renderer.enabled));
 	Console.WriteLine("aim at {0}: title \"{1}\", picture {2}, open marker {3}", aim,
 		Player.drawn[0].Replace("\n", " / "), Player.drawn.Count > 2 ? Player.drawn[2] : "none", open == "" ? "none" : open);
 }
