@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 
 // Plays the engine's part: builds each scene from code, drives frames, camera moves and touches,
-// and prints what each job shows.
+// and prints what each scene shows.
 
 Console.WriteLine("== Device help");
 DeviceHelpScene.Build();
