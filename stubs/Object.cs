@@ -39,7 +39,6 @@ namespace UnityEngine {
 		public Renderer renderer { get { return gameObject.renderer; } }
 		public Collider collider { get { return gameObject.collider; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-
 	}
 
 	public class Behaviour : Component {
